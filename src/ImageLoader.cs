@@ -1,0 +1,96 @@
+using System;
+using System.Net;
+using System.Windows.Media.Imaging;
+using System.Threading.Tasks;
+using System.Threading;
+using System.Runtime.ExceptionServices;
+using System.Runtime.CompilerServices;
+using libmpv.Extensions;
+
+/// <summary>
+/// Provides extension methods for loading images.
+/// </summary>
+internal static class ImageLoader
+{
+    /// <summary>
+    /// Size of the read buffer: 80 * 1024 = 81920 bytes per read, not a cap on the total response
+    /// size.
+    /// </summary>
+    private static readonly int MaxResponzeBytes = 80 * 1024;
+
+    /// <summary>
+    /// The placeholder image.
+    /// </summary>
+    public static readonly BitmapImage Placeholder =
+        new BitmapImage(new Uri(StringResolver.Resolve(-2065878879), UriKind.Absolute));
+
+    /// <summary>
+    /// Loads the image at the given address, or returns the placeholder when the address is not a web address.
+    /// </summary>
+    /// <param name="me">The image address.</param>
+    /// <param name="ct">The cancellation token.</param>
+    /// <returns>The loaded image.</returns>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    public static async Task<BitmapImage> LoadImageAsync(this string me, CancellationToken ct)
+    {
+        // Any address that is not a web address gets the shared placeholder without any network
+        // call.
+        if (me.IsHttp())
+            return await Task.Run(() =>
+            {
+                var req = (HttpWebRequest)WebRequest.Create(me);
+                // Timeouts are in milliseconds, so 50 * 1024 = 51200 ms, about 51 seconds.
+                req.Timeout = 50 * 1024;
+                req.ReadWriteTimeout = 50 * 1024;
+                req.UserAgent = "sfplayer/1.0";
+                req.KeepAlive = true;
+
+                var buffer = new byte[MaxResponzeBytes];
+
+                using (var vss = new System.IO.MemoryStream())
+                {
+                    // The token is only checked before the task starts; once the request is
+                    // running it is not cancelled.
+                    using (var res = (HttpWebResponse)req.GetResponse())
+                    using (var resStream = res.GetResponseStream())
+                    {
+                        resStream.ReadTimeout = 50 * 1024;
+                        int readCount;
+
+                        while ((readCount = resStream.Read(buffer, 0, MaxResponzeBytes)) != 0)
+                            vss.Write(buffer, 0, readCount);
+                    }
+
+                    // Rewind so the bitmap decodes from the start of the copied data.
+                    vss.Position = 0;
+                    BitmapImage bitmap = new BitmapImage();
+
+                    bitmap.BeginInit();
+                    // OnDemand keeps reading from the stream, so the memory stream must remain
+                    // readable after this method returns.
+                    bitmap.CacheOption = BitmapCacheOption.OnDemand;
+                    bitmap.StreamSource = vss;
+                    bitmap.EndInit();
+                    // Freezing lets the bitmap created on a worker thread be used on the UI
+                    // thread.
+                    bitmap.Freeze();
+
+                    return bitmap;
+                }
+            }, ct);
+
+        return Placeholder;
+    }
+}
+
+public sealed class PlayerException : System.Exception
+{
+    public PlayerException()
+    {
+    }
+
+    public PlayerException(string message)
+      : base(message)
+    {
+    }
+}
