@@ -66,9 +66,9 @@ internal static class ImageLoader
                     BitmapImage bitmap = new BitmapImage();
 
                     bitmap.BeginInit();
-                    // OnDemand keeps reading from the stream, so the memory stream must remain
-                    // readable after this method returns.
-                    bitmap.CacheOption = BitmapCacheOption.OnDemand;
+                    // OnLoad decodes the whole image in EndInit, so the memory stream may be
+                    // disposed when this block ends.
+                    bitmap.CacheOption = BitmapCacheOption.OnLoad;
                     bitmap.StreamSource = vss;
                     bitmap.EndInit();
                     // Freezing lets the bitmap created on a worker thread be used on the UI
