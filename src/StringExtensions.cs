@@ -10,10 +10,10 @@ namespace libmpv.Extensions
         /// <summary>
         /// Determines whether the string is an absolute http or https address.
         /// </summary>
-        /// <param name="me">The address.</param>
+        /// <param name="address">The address.</param>
         /// <returns>True for an absolute http or https address; otherwise, false.</returns>
-        public static bool IsHttp(this string me)
-            => Uri.TryCreate(me, UriKind.Absolute, out var uri)
+        public static bool IsHttp(this string address)
+            => Uri.TryCreate(address, UriKind.Absolute, out var uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
     }
 }
