@@ -1,5 +1,3 @@
-using System.Runtime.ExceptionServices;
-using System.Runtime.CompilerServices;
 using sfvip_player.Themes;
 
 /// <summary>

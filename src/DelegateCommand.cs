@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Provides an ICommand implementation to use to bind events to

@@ -3,7 +3,6 @@ using System.Net;
 using System.Windows.Media.Imaging;
 using System.Threading.Tasks;
 using System.Threading;
-using System.Runtime.ExceptionServices;
 using System.Runtime.CompilerServices;
 using libmpv.Extensions;
 

@@ -2,7 +2,6 @@ using sfvip_player.Controls.Loaders;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 /// <summary>
 /// Provides extension methods for the LoadingIndicatorMode type

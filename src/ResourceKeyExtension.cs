@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.Runtime.ExceptionServices;
-using System.Windows;
 using System.Windows.Markup;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// A markup extension that provides a fixed string key.

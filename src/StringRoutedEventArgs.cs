@@ -1,8 +1,5 @@
 using System.Diagnostics;
-using System.Runtime.ExceptionServices;
-using System.Security;
 using System.Windows;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Routed event arguments carrying a string value.
